@@ -39,7 +39,7 @@ public class EndGameScore : MonoBehaviour
 }
 	public GUITexture pauseGUI;
 	
-public void Main () 
+public void Start () 
 	{
 		pauseGUI.enabled = false;
 	}
