@@ -1,5 +1,5 @@
-// Plays the engine's part for the scripts in src/: reads commands from standard input, one a line,
-// sends the scripts the messages that Unity would, and prints the state after each command.
+// Plays the engine's part for the scripts in src/: reads commands, one a line, sends the scripts
+// the messages that Unity would, and prints the state.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -23,7 +23,7 @@ while ((line = Console.ReadLine()) != null) {
 			break;
 		case "set":
 			foreach (var c in obj.components.OfType<MonoBehaviour>())
-				c.GetType().GetField(w[2])?.SetValue(c, Convert.ChangeType(string.Join(" ", w.Skip(3)), c.GetType().GetField(w[2]).FieldType));
+				if (c.GetType().GetField(w[2]) is { } field) field.SetValue(c, Convert.ChangeType(string.Join(" ", w.Skip(3)), field.FieldType));
 			break;
 		case "axis": Input.axes[w[1]] = float.Parse(w[2]); break;
 		case "frame":

@@ -12,14 +12,12 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj)
 		{
-			if (obj is GameObject go) GameObject.scene.Remove(go);
-			else if (obj is Component c) c.gameObject.components.Remove(c);
+			GameObject.scene.Remove(obj as GameObject);
 		}
 	}
 
 	public class GameObject : Object
 	{
-		// The live objects of the loaded scene.
 		public static List<GameObject> scene = new List<GameObject>();
 		public string tag = "Untagged";
 		public List<Component> components = new List<Component>();
@@ -43,7 +41,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
 
-		// Calls the public method of that name on every component, with the value where it takes one.
 		public void SendMessage(string methodName, object value = null)
 		{
 			foreach (var c in components.ToList()) {
@@ -81,17 +78,16 @@ namespace UnityEngine
 		public void Play(string clip) => played = clip;
 	}
 
-	// Position on the ground (x, z), height y, and heading in degrees about the up axis.
 	public class Transform
 	{
 		public float x, y, z, heading;
 
 		public void Translate(float x, float y, float z)
 		{
-			double h = heading * Math.PI / 180;
-			this.x += (float)(x * Math.Cos(h) + z * Math.Sin(h));
+			float h = heading * MathF.PI / 180;
+			this.x += x * MathF.Cos(h) + z * MathF.Sin(h);
 			this.y += y;
-			this.z += (float)(z * Math.Cos(h) - x * Math.Sin(h));
+			this.z += z * MathF.Cos(h) - x * MathF.Sin(h);
 		}
 
 		public void Rotate(float x, float y, float z) => heading += y;
@@ -133,7 +129,6 @@ namespace UnityEngine
 
 	public static class GUILayout
 	{
-		// The last area begun and what was drawn since; the label of the button the host clicked.
 		public static Rect area;
 		public static List<string> drawn = new List<string>();
 		public static string pressed;
