@@ -57,6 +57,7 @@ public class Tests
 		Assert.Equal(text + 0, counter.guiScore.text);
 		Enter(board, "point");
 		Enter(board, "wall");
+		board.SendMessage("Update");
 		Assert.Equal(1, counter.TotalScore);
 		Assert.Equal(text + 1, counter.guiScore.text);
 		Enter(board, "point");
