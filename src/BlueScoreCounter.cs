@@ -28,10 +28,10 @@ public class BlueScoreCounter : MonoBehaviour
 	public void Update()
 	
 	{
-		// Past the limit the score drops to zero, but the display keeps the old value until the
-		// next point.
+		// Past the limit the score and its display drop to zero.
 		if(TotalScore > MaxPoints){
 		TotalScore = 0;
+		guiScore.text = "Blue score: 0";
 	}
 }
 	public GUIText guiScore;

@@ -31,6 +31,7 @@ public class RedScoreCounter : MonoBehaviour
 		// With MaxPoints 5, the sixth point resets the score to zero.
 		if(TotalScore > MaxPoints){
 		TotalScore = 0;
+		guiScore.text = "Red score: 0";
 	}
 }
 

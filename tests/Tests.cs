@@ -63,7 +63,7 @@ public class Tests
 		Enter(board, "point");
 		board.SendMessage("Update");
 		Assert.Equal(0, counter.TotalScore);
-		Assert.Equal(text + 2, counter.guiScore.text);
+		Assert.Equal(text + 0, counter.guiScore.text);
 	}
 
 	[Fact]
